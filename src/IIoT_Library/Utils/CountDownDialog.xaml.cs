@@ -56,6 +56,7 @@ namespace IIoT_Library.Utils
 
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
+            LockClose = false;
             this.DialogResult = false;
         }
 
@@ -74,8 +75,8 @@ namespace IIoT_Library.Utils
         }
 
         /// <summary>
-        /// Setting DialogResult also raises Closing, so Cancel cannot close the dialog unless the
-        /// caller clears LockClose first.
+        /// Setting DialogResult also raises Closing; Cancel clears LockClose first, so it closes the
+        /// dialog, while any other close is refused until LockClose is cleared.
         /// </summary>
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
