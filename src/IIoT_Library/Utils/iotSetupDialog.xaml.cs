@@ -28,7 +28,6 @@ namespace IIoT_Library.Utils
             // the handlers ignore those calls.
             loading = true;   // for prevent error triggering
             InitializeComponent();
-            loading = false;
             deviceName = name;
             edDeviceName.Text = deviceName;
             deviceDNS1 = DNS1;
@@ -58,19 +57,19 @@ namespace IIoT_Library.Utils
             edPort5IPAddress.Text = portsConfig[4].LocalIPAddress;
             edPort5Number.Text = portsConfig[4].LocalPort;
 
-            // Runs after loading is cleared, so each selection here fires its handler, which
-            // overwrites the name and, for a preset, the port number with the preset value.
+            // Runs before loading is cleared, so the handlers leave each row's saved name and
+            // port number as they are.
             SelectComboItem(cmbPort1Type, edPort1Name.Text);
             SelectComboItem(cmbPort2Type, edPort2Name.Text);
             SelectComboItem(cmbPort3Type, edPort3Name.Text);
             SelectComboItem(cmbPort4Type, edPort4Name.Text);
             SelectComboItem(cmbPort5Type, edPort5Name.Text);
+            loading = false;
             
         }
 
         /// <summary>
-        /// Maps a stored name to a combo index; "IT7000 VNC" and "AutoShop" are not matched here
-        /// and fall back to Custom (0).
+        /// Maps a stored name to its combo index; any other name falls back to Custom (0).
         /// </summary>
         void SelectComboItem(ComboBox cb, string ItemText)
         {
@@ -87,6 +86,16 @@ namespace IIoT_Library.Utils
             else if (ItemText == "IT7000")
             {
                 cb.SelectedIndex = 3;
+                return;
+            }
+            else if (ItemText == "IT7000 VNC")
+            {
+                cb.SelectedIndex = 4;
+                return;
+            }
+            else if (ItemText == "AutoShop")
+            {
+                cb.SelectedIndex = 5;
                 return;
             }
             else
