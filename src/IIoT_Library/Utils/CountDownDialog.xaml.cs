@@ -76,11 +76,16 @@ namespace IIoT_Library.Utils
 
         /// <summary>
         /// Setting DialogResult also raises Closing; Cancel clears LockClose first, so it closes the
-        /// dialog, while any other close is refused until LockClose is cleared.
+        /// dialog, while any other close is refused until LockClose is cleared. A close that goes
+        /// ahead stops the timer.
         /// </summary>
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = LockClose;
+            if (!e.Cancel)
+            {
+                dispatcherTimer.Stop();
+            }
         }
     }
 }
