@@ -115,27 +115,27 @@ namespace IIoT_Library.Utils
 
             if (selection == "InoProShop")
             {
-                ((TextBox)FindName("edPort" + string.Join("", cb.Name.ToCharArray().Where(Char.IsDigit)).ToString() + "Number")).Text = "1217";
+                ((TextBox)FindName("edPort" + string.Join("", cb.Name.Where(Char.IsDigit)) + "Number")).Text = "1217";
                 return;
             }
             else if (selection == "ACxx Webvisu")
             {
-                ((TextBox)FindName("edPort" + string.Join("", cb.Name.ToCharArray().Where(Char.IsDigit)).ToString() + "Number")).Text = "8080";
+                ((TextBox)FindName("edPort" + string.Join("", cb.Name.Where(Char.IsDigit)) + "Number")).Text = "8080";
                 return;
             }
             else if (selection == "IT7000")
             {
-                ((TextBox)FindName("edPort" + string.Join("", cb.Name.ToCharArray().Where(Char.IsDigit)).ToString() + "Number")).Text = "5000";
+                ((TextBox)FindName("edPort" + string.Join("", cb.Name.Where(Char.IsDigit)) + "Number")).Text = "5000";
                 return;
             }
             else if (selection == "IT7000 VNC")
             {
-                ((TextBox)FindName("edPort" + string.Join("", cb.Name.ToCharArray().Where(Char.IsDigit)).ToString() + "Number")).Text = "5900";
+                ((TextBox)FindName("edPort" + string.Join("", cb.Name.Where(Char.IsDigit)) + "Number")).Text = "5900";
                 return;
             }
             else if (selection == "AutoShop")
             {
-                ((TextBox)FindName("edPort" + string.Join("", cb.Name.ToCharArray().Where(Char.IsDigit)).ToString() + "Number")).Text = "12939";
+                ((TextBox)FindName("edPort" + string.Join("", cb.Name.Where(Char.IsDigit)) + "Number")).Text = "12939";
                 return;
             }
             
